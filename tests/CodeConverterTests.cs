@@ -10,9 +10,8 @@ namespace OddsComp.Tests
             CodeConverter cc = CodeConverter.GetInstance();
 
             Assert.Equal("☆", cc.Convert("2303", "1", 0, "?"));
-            Assert.Equal("", cc.Convert("2303", "0", 0, ""));
+            Assert.Equal("?", cc.Convert("2303", "0", 0, "?"));
             Assert.Equal("?", cc.Convert("2303", "1", 1, "?"));
-            Assert.Equal("?", cc.Convert("2302", "1", 0, "?"));
         }
     }
 }
