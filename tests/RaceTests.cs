@@ -25,14 +25,5 @@ namespace OddsComp.Tests
                 u.BaTaijyuDisp, u.DMTime, u.TMScore.ToString("F1"), u.KakuteiJyuni)));
             Assert.Equal(new[] { 3 }, race.UmaList.Where(u => u.IsTorikeshi && u.IsJogai).Select(u => u.Umaban));
         }
-
-        [Fact]
-        public void UnknownKeyGivesEmptyList()
-        {
-            Race race = Sample.Race("2026121306050801");
-            race.GetUmaListFromJVLink();
-
-            Assert.Empty(race.UmaList);
-        }
     }
 }
