@@ -240,7 +240,7 @@ namespace OddsComp
             // rest is the fraction, e.g. "0123" gives "12.3". odds must hold at least three
             // characters or Substring throws.
             string cnvOdds = Regex.Replace(odds.Substring(0, 3), "^0+","") + "." + odds.Substring(3);
-            if (!isInvalidOdds(cnvOdds))
+            if (!isInvalidOdds(odds))
             {
                 this.Odds = double.Parse(cnvOdds);
             }

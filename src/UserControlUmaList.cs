@@ -24,16 +24,16 @@ namespace OddsComp
         }
         public void Clear()
         {
-            this.Controls.Clear();
+            while (this.Controls.Count > 0) this.Controls[0].Dispose();
         }
         public void ShowUmaList(Race race)
         {
             if (race == null) return;
 
             m_CurrentRace = race;
-            // Removing the old header and panels before adding new ones keeps GetUmaPanelList from
-            // returning runners of the previous race.
-            this.Controls.Clear();
+            // Disposing the old header and panels, which also removes them, before adding new ones
+            // keeps GetUmaPanelList from returning runners of the previous race.
+            while (this.Controls.Count > 0) this.Controls[0].Dispose();
 
             // The runner list must be loaded before the panels are built from race.UmaList.
             race.GetUmaListFromJVLink();

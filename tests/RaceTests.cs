@@ -24,6 +24,9 @@ namespace OddsComp.Tests
                 u.Futan.ToString("F1"), u.KisyuCode, u.Minarai + u.KisyuRyakusyo, u.OddsDisp, u.Ninki,
                 u.BaTaijyuDisp, u.DMTime, u.TMScore.ToString("F1"), u.KakuteiJyuni)));
             Assert.Equal(new[] { 3 }, race.UmaList.Where(u => u.IsTorikeshi && u.IsJogai).Select(u => u.Umaban));
+
+            race.UmaList[0].SetOdds("    ", "  ");
+            Assert.Equal(new[] { 1, 3 }, race.UmaList.Where(u => u.IsTorikeshi && u.IsJogai).Select(u => u.Umaban));
         }
     }
 }

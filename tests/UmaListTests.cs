@@ -34,6 +34,13 @@ namespace OddsComp.Tests
             Assert.True(list.GetUmaPanelList().All(p => p.Top >= header.Bottom));
             Assert.Equal(" 2|サクラノユメ|牝3|452(-6)|▲佐藤翼|54.0| 12.3|1.34.12|81.3|1", RowText(list.GetUmaPanelList()[1]));
             Assert.Equal(" 3|アオイホシ|せん5|---|鈴木一|56.0|----|9.99.99|0.0|", RowText(list.GetUmaPanelList()[2]));
+
+            Control[] shown = list.Controls.Cast<Control>().ToArray();
+            list.ShowUmaList(Sample.Race(Sample.Key));
+            Assert.True(shown.All(c => c.IsDisposed));
+            shown = list.Controls.Cast<Control>().ToArray();
+            list.Clear();
+            Assert.True(shown.All(c => c.IsDisposed));
         }
 
         [Fact]
