@@ -33,7 +33,7 @@ namespace OddsComp
             m_CurrentRace = race;
             // Disposing the old header and panels, which also removes them, before adding new ones
             // keeps GetUmaPanelList from returning runners of the previous race.
-            while (this.Controls.Count > 0) this.Controls[0].Dispose();
+            Clear();
 
             // The runner list must be loaded before the panels are built from race.UmaList.
             race.GetUmaListFromJVLink();
