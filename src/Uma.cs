@@ -196,21 +196,21 @@ namespace OddsComp
         /// <param name="buff"></param>
         public Uma(ref string buff)
         {
-            JVData_Struct_C.CJV_SE_RACE_UMA SE_R_Umaum = new JVData_Struct_C.CJV_SE_RACE_UMA(ref buff);
+            JVData_Struct_C.CJV_SE_RACE_UMA se = new JVData_Struct_C.CJV_SE_RACE_UMA(ref buff);
             CodeConverter cc = CodeConverter.GetInstance();
-            this.KettoNum = SE_R_Umaum.KettoNum;
-            this.Name = SE_R_Umaum.Bamei.Trim();
+            this.KettoNum = se.KettoNum;
+            this.Name = se.Bamei.Trim();
             // The numeric fields come from fixed-width text in the SE record; int.Parse throws if
             // any of them is blank or non-numeric.
-            this.SexCD = int.Parse(SE_R_Umaum.SexCD);
-            this.Wakuban = int.Parse(SE_R_Umaum.Wakuban);
-            this.Umaban = int.Parse(SE_R_Umaum.Umaban);
-            this.Barei = int.Parse(SE_R_Umaum.Barei);
-            this.KisyuRyakusyo = SE_R_Umaum.KisyuRyakusyo.Trim();
-            this.KisyuCode = SE_R_Umaum.KisyuCode;
+            this.SexCD = int.Parse(se.SexCD);
+            this.Wakuban = int.Parse(se.Wakuban);
+            this.Umaban = int.Parse(se.Umaban);
+            this.Barei = int.Parse(se.Barei);
+            this.KisyuRyakusyo = se.KisyuRyakusyo.Trim();
+            this.KisyuCode = se.KisyuCode;
             // The raw weight is in tenths of a kilogram, e.g. "570" gives 57.0.
-            this.Futan = double.Parse(SE_R_Umaum.Futan) / 10.0;
-            this.Minarai = cc.Convert("2303", SE_R_Umaum.MinaraiCD, 0, "");
+            this.Futan = double.Parse(se.Futan) / 10.0;
+            this.Minarai = cc.Convert("2303", se.MinaraiCD, 0, "");
         }
         /// <summary>
         /// RaseSetEnd
