@@ -56,8 +56,7 @@ namespace OddsComp
         /// 騎手見習区分
         /// </summary>
         public string Minarai { get; private set; }
-        /// <summary>除外\t</summary>
-        /// <remarks>True if this object is jogai, false if not.</remarks>
+        /// <summary>除外</summary>
         public bool IsJogai { get { return Odds == double.MaxValue; } }
         /// <summary>オッズ</summary>
         public double Odds { get; private set; }
@@ -213,7 +212,7 @@ namespace OddsComp
             this.Minarai = cc.Convert("2303", se.MinaraiCD, 0, "");
         }
         /// <summary>
-        /// RaseSetEnd
+        /// RaceSetEnd
         /// </summary>
         public void RaceSetEnd()
         {
